@@ -29,9 +29,9 @@ internal partial class Module1
     [FixedAddressValueType]
     internal static ulong __exit_list_size_app_domain;
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitbegin_app_domain;
+    internal unsafe static void* __onexitbegin_app_domain;
     [FixedAddressValueType]
-    internal unsafe static delegate*<void>* __onexitend_app_domain;
+    internal unsafe static void* __onexitend_app_domain;
     [FixedAddressValueType]
     internal static int mg;
     [FixedAddressValueType]
@@ -48,199 +48,199 @@ internal partial class Module1
     [ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [DllImport("KERNEL32.dll")]
     public static extern unsafe void* EncodePointer(void* Ptr);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void sx(DllRoots* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe GUIDvalue* sy(ExServiceInfo* p0, GUIDvalue* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* sz(ExServiceInfo* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* ta(ExServiceInfo* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* tb(ExServiceInfo* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* tc(GUIDvalue* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe char* td(AString* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void te(AString* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe _GUID* tf(GUIDvalue* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ExternalServiceId* tg(ExternalServiceId* p0, ExternalServiceId* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe _GUID* th(ExternalServiceId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void ti(void* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe HostOrLinkElementId* tj(HostOrLinkElementId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe TreeNodeAllocator.info* tk(TreeNodeAllocator.info* p0, TreeNodeAllocator.info* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe sbyte* tl(ARuntimeClass* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ARuntimeClass* tm();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ARuntimeClass* tn(ARuntimeClass* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ARuntimeClass* to(AObject* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* tp();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void tq(TreeNodeAllocator* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe TreeNodeAllocator* tr(TreeNodeAllocator* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* ts(TreeNodeAllocator* p0, TreeNodeAllocator.info* p1, type_info* p2, [MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool p3, uint p4, ulong p5, void* p6);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void tt(TreeNodeAllocator.info* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe TreeNodeAllocator.info* tk(TreeNodeAllocator.info* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* tu(sbyte* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void tv(MEPCalculationServerInfo* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe MEPCalculationServerInfo* tw(MEPCalculationServerInfo* p0, MEPCalculationServerInfo* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ForeignElemRef* tx(ForeignElemRef* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe GUIDvalue* ty(GUIDvalue* p0, GUIDvalue* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe MEPCalculationServerInfo* tz(MEPCalculationServerInfo* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe GUIDvalue* ua(GUIDvalue* p0, GUIDvalue* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe GUIDvalue* ua(GUIDvalue* p0, _GUID* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe GUIDvalue* ua(GUIDvalue* p0, GUIDconstructionOption p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* ub(uint p0, ulong p1, void* p2);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void uc(void* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void delete(void* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* qd(AString* p0, sbyte* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool ud(DebugModes.DebugMode* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool ue(ClientApplicationId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool uf(ObserverId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ObserverId* ug(ObserverId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void uh(s* p0, ObserverId p1, br* p2);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void ui(s* p0, ObserverId p1, br* p2);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void uj(Singleton* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe Singleton* uk(Singleton* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* ul(AString* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool um(ManageProductDisciplines* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -269,50 +269,50 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool uu(char* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe s* uv();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* @new(ulong p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool uw(ManageProductDisciplines* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool ux(ManageProductDisciplines* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal extern static unsafe bool uy(ManageProductDisciplines* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe char* va(AString* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static int __CxxQueryExceptionSize();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe int __CxxDetectRethrow(void* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
@@ -331,149 +331,150 @@ internal partial class Module1
     [SuppressUnmanagedCodeSecurity()]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     internal extern static unsafe void vg(UIFeedbackManager* p0, int p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ATL.bz* vh(ATL.bz* p0, char* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ATL.ca* vi(ATL.ca* p0, ATL.IAtlStringMgr* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void vj(ATL.ca* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* abr(void* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ATL.IAtlStringMgr* AfxGetStringManager();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void vk(ClientApplicationId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void vl(void* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe dj* vm(UpdaterId* p0, dj* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe DiscardedObjectsHospice* vn(RevitApplication* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void* vo(DiscardedObjectsHospice* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe UpdaterId* vp(UpdaterId* p0, ClientApplicationId* p1, GUIDvalue* p2);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* vq(ClientApplicationId* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void vr(ClientApplicationId* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe GUIDvalue* vs(ClientApplicationId* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void vt(ClientApplicationId* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* vu(ClientApplicationId* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* vv(ClientApplicationId* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* vw(ClientApplicationId* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ClientApplicationId* vx(ClientApplicationId* p0, GUIDvalue* p1, AString* p2, AString* p3, AString* p4);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void vy(REVIT_MAINTAIN_STATE* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe REVIT_MAINTAIN_STATE* vz(REVIT_MAINTAIN_STATE* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe ClientApplicationId* vx(ClientApplicationId* p0, GUIDvalue* p1, AString* p2, AString* p3);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe RevitApplication* wa();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* qd(AString* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* wb(AString* p0, AString* p1);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe AString* qd(AString* p0, AString* p1);
     [SuppressUnmanagedCodeSecurity()]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal extern static unsafe void* _getFiberPtrId();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static void _amsg_exit(int p0);
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
     [SuppressUnmanagedCodeSecurity()]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     internal extern static void __security_init_cookie();
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static void Sleep(uint p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static void _cexit();
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
-    [DllImport("", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+    [DllImport("NativeHost", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [SuppressUnmanagedCodeSecurity()]
     internal extern static void terminate();
