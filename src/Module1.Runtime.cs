@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
-using b;
 /// <summary>
 /// The module's start-up, shut-down, exit lists and lock state, and the members that native code and
 /// the rest of the library reach through the handlers in Module1.cs.

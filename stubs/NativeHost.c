@@ -13,6 +13,7 @@
 
 /* Windows and the C runtime */
 
+/* One secret for the process's life: every AppDomain's module encodes with it. */
 static uintptr_t secret;
 
 void __security_init_cookie(void)
@@ -32,8 +33,6 @@ void _amsg_exit(int code)
 }
 
 void _cexit(void) { fflush(NULL); }
-
-void EnterCriticalSection(pthread_mutex_t *section) { pthread_mutex_lock(section); }
 
 void LeaveCriticalSection(pthread_mutex_t *section) { pthread_mutex_unlock(section); }
 

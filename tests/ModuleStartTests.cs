@@ -53,6 +53,7 @@ public class ModuleStartTests
 {
     private static T InDomain<T, TProbe>(string baseFolder, Func<TProbe, T> run)
     {
+        // The test domain starts its module before a probe domain can be the first to use the image.
         RuntimeHelpers.RunModuleConstructor(typeof(Module1).Module.ModuleHandle);
         AppDomain domain = AppDomain.CreateDomain("probe", null, new AppDomainSetup { ApplicationBase = baseFolder });
         try
@@ -81,7 +82,7 @@ public class ModuleStartTests
     [Fact]
     public void ShutDownRunsExitFunctionsOnceNewestFirstAndResetsStartUp()
     {
-        string result = InDomain((string)Path.GetDirectoryName(typeof(Module1).Assembly.Location), (ShutDownProbe probe) => probe.ShutDown());
+        string result = InDomain(Path.GetDirectoryName(typeof(Module1).Assembly.Location), (ShutDownProbe probe) => probe.ShutDown());
         Assert.Equal("c" + new string('b', 34) + "a|False|False|False|False|__uninitialized|0|0|True|True|-1", result);
     }
 
