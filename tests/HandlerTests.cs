@@ -40,8 +40,8 @@ public class HandlerTests
         Product.RegisterCriticalSituationProcessor(registered);
         try
         {
-            Assert.Equal(12, RequiredUpdaterMissing("a.rvt", "Updater"));
-            Assert.Equal("a.rvt|Updater", registered.Told);
+            Assert.Equal(12, RequiredUpdaterMissing("a.mdl", "Updater"));
+            Assert.Equal("a.mdl|Updater", registered.Told);
             Assert.True(Module1.my());
             Assert.Equal("login", registered.Told);
             Module1.nb();
