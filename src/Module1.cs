@@ -504,7 +504,7 @@ internal partial class Module1
         }
         // Both native strings are copied into managed strings here, so the processor never holds
         // the native buffers.
-        return ((int)(processor.OnRequiredUpdaterMissing(new string(td(filename)), new string(td(missingUpdaters)))));
+        return processor.OnRequiredUpdaterMissing(new string(td(filename)), new string(td(missingUpdaters)));
     }
     /// <summary>
     /// Asks the critical situation processor whether the user should be prompted to sign in, using
@@ -1122,7 +1122,7 @@ internal partial class Module1
             // The start pointer is stored in encoded form, so it must be decoded with
             // DecodePointer before it is dereferenced. The end pointer starts equal to the start,
             // which means the list is empty.
-            me = (delegate*<void>*)EncodePointer(block.ToPointer());
+            me = EncodePointer(block.ToPointer());
             mf = me;
             md = 32ul;
             result = 1;
@@ -1137,7 +1137,7 @@ internal partial class Module1
         if (ss() == expected)
         {
             IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(block.ToPointer());
+            __onexitbegin_app_domain = EncodePointer(block.ToPointer());
             __onexitend_app_domain = __onexitbegin_app_domain;
             __exit_list_size_app_domain = 32ul;
         }
