@@ -741,16 +741,7 @@ internal partial class Module1
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool rd()
     {
-        bool result;
-        if ((rb() && !lp) || (rc() && !ls && __native_startup_state == __enative_startup_state.__uninitialized))
-        {
-            result = true;
-        }
-        else
-        {
-            result = false;
-        }
-        return result;
+        return (rb() && !lp) || (rc() && !ls && __native_startup_state == __enative_startup_state.__uninitialized);
     }
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool re()
@@ -1012,16 +1003,7 @@ internal partial class Module1
     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool sl()
     {
-        bool exists;
-        if (sj() == null)
-        {
-            exists = false;
-        }
-        else
-        {
-            exists = true;
-        }
-        return exists;
+        return sj() != null;
     }
     /// <summary>
     /// Reference-counted creation: the first call (when sl finds nothing) creates the object and
@@ -1112,9 +1094,8 @@ internal partial class Module1
     [SecurityCritical()]
     internal static unsafe int _initatexit_m()
     {
-        bool expected = true;
         int result = 0;
-        if (ss() == expected)
+        if (ss())
         {
             // 256 bytes give 32 slots of 8-byte function pointers (256 / 8 = 32), which is why the
             // size is set to 32.
@@ -1133,8 +1114,7 @@ internal partial class Module1
     [DebuggerStepThrough()]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool expected = true;
-        if (ss() == expected)
+        if (ss())
         {
             IntPtr block = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = EncodePointer(block.ToPointer());
